@@ -1,7 +1,5 @@
 using Callaro.DeepAnalytics;
-using Callaro.Parse;
 using Microsoft.Win32;
-using OpenNLP.Tools.SentenceDetect;
 using System;
 using System.Data.OleDb;
 using System.Diagnostics;
@@ -10,11 +8,7 @@ using System.IO;
 using System.Resources;
 using System.Threading;
 using System.Windows.Forms;
-using Callaro.Favorites;
-using DocImageConvert;
 using System.Speech.Synthesis;
-using System.Speech.AudioFormat;
-using Callaro.Reader;
 
 namespace WizardFramework
 {

@@ -2,10 +2,13 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace WizardFramework.Properties
+namespace WizardFramework
 {
-    public class ucDeepAnalyze : UserControl
+    public class ucDeepAnalyticsRun : UserControl
     {
+        public delegate void ProcessHandler();
+        public event ProcessHandler AnalysisCompleted;
+
         private IContainer components;
         private Panel panHeader;
         private Label lblStatus;
@@ -14,7 +17,7 @@ namespace WizardFramework.Properties
         private PictureBox picHeader;
         private Label lblHeader;
 
-        public ucDeepAnalyze()
+        public ucDeepAnalyticsRun()
         {
             this.InitializeComponent();
         }
@@ -28,13 +31,18 @@ namespace WizardFramework.Properties
             base.Dispose(disposing);
         }
 
+        /// <summary>Skeleton: the run comes with the in-depth issue.</summary>
+        public void RunDeepAnalytics()
+        {
+        }
+
         /// <summary>
         /// The message box docks right, taking 740 of the 964-pixel width and leaving 224 pixels
         /// for the icon and title.
         /// </summary>
         private void InitializeComponent()
         {
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(ucDeepAnalyze));
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(ucDeepAnalyticsRun));
             this.panHeader = new Panel();
             this.lblStatus = new Label();
             this.lblMessage = new Label();
@@ -115,12 +123,12 @@ namespace WizardFramework.Properties
             this.lblHeader.TabIndex = 15;
             this.lblHeader.Text = "Deep Analyze";
             // 
-            // ucDeepAnalyze
+            // ucDeepAnalyticsRun
             // 
             this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.Controls.Add(this.panHeader);
-            this.Name = "ucDeepAnalyze";
+            this.Name = "ucDeepAnalyticsRun";
             this.Size = new Size(964, 419);
             this.panHeader.ResumeLayout(false);
             this.panHeader.PerformLayout();

@@ -1,0 +1,4 @@
+namespace WizardFramework
+{
+    public enum ParseMessageType { None }
+}
