@@ -11,6 +11,7 @@ if [ -z "$DISPLAY" ]; then
   Xvfb :98 -screen 0 1280x1024x24 >/dev/null 2>&1 &
   export DISPLAY=:98
   sleep 1
+  command -v openbox >/dev/null && (openbox >/dev/null 2>&1 &)
 fi
 csharp -e 'Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"Software\Microsoft\Internet Explorer").SetValue("Version", "11.0.9600.0");' >/dev/null
 exec mono "$EXE" "$@"
