@@ -1,6 +1,8 @@
+using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using Callaro.DeepAnalytics;
 
 namespace WizardFramework
 {
@@ -20,6 +22,7 @@ namespace WizardFramework
         public ucDeepAnalyticsRun()
         {
             this.InitializeComponent();
+            this.txtbMessage.Text = "Click on the Analyze button to find the instructions and questions in the document's sections.";
         }
 
         protected override void Dispose(bool disposing)
@@ -31,9 +34,31 @@ namespace WizardFramework
             base.Dispose(disposing);
         }
 
-        /// <summary>Skeleton: the run comes with the in-depth issue.</summary>
+        /// <summary>
+        /// Runs the in-depth analysis of the current document, shows how it went in the header and,
+        /// when it ran through, raises AnalysisCompleted.
+        /// </summary>
         public void RunDeepAnalytics()
         {
+            Analysis analysis = new Analysis();
+            analysis.CurrentDocPath = AppFolders.CurrentDocPath;
+            this.lblStatus.Text = "Running ...";
+            this.txtbMessage.Text = "Splitting the sections of " + AppFolders.DocName + " into sentences and finding the instructions and questions.";
+            this.Refresh();
+            try
+            {
+                analysis.Run();
+            }
+            catch (Exception ex)
+            {
+                this.lblStatus.Text = "Failed";
+                this.txtbMessage.Text = ex.Message;
+                return;
+            }
+            this.lblStatus.Text = "Completed";
+            this.txtbMessage.Text = analysis.SentencesCount + " sentences: " + analysis.Instructions.Count + " instructions and " + analysis.Questions.Count + " questions found.";
+            if (AnalysisCompleted != null)
+                AnalysisCompleted();
         }
 
         /// <summary>
