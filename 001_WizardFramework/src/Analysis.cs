@@ -68,9 +68,9 @@ namespace Callaro.DeepAnalytics
         }
 
         /// <summary>
-        /// One phrase a line: the defaults beside the executable (the program's base folder, which
-        /// is Application.StartupPath in the program and the test folder in tests), or the custom copies in the app-data
-        /// folder when the Settings tool saved "no" (any case) for the default definitions.
+        /// One phrase a line: the defaults beside the executable (the base folder: Application.StartupPath
+        /// in the program, the test folder in tests), or the custom copies in the app-data folder when
+        /// the Settings tool saved "no" (any case) for the default definitions.
         /// </summary>
         private static string[] ReadPhrases(string fileName)
         {
