@@ -223,6 +223,8 @@ namespace WizardFramework
             // 
             // lstbKeywords
             // 
+            this.lstbKeywords.BackColor = Color.Black;
+            this.lstbKeywords.ForeColor = Color.White;
             this.lstbKeywords.DrawMode = DrawMode.OwnerDrawFixed;
             this.lstbKeywords.ItemHeight = 18;
             this.lstbKeywords.Location = new Point(110, 90);
