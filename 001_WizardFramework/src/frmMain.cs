@@ -432,6 +432,9 @@ namespace WizardFramework
                     ucAnalysisResults1.Location = new System.Drawing.Point(250, 0);
                     ucAnalysisResults1.Dock = DockStyle.Fill;
                     ucAnalysisResults1.LoadData();
+                    // With no results, AnalysisResultsNotFound has already shown the Analyze page.
+                    if (_currentMode != Modes.Results)
+                        break;
                     ucAnalysisResults1.Visible = true;
                     ucAnalysisResults1.Refresh();
                     // The step is set explicitly here because this page can be reached from the

@@ -10,7 +10,7 @@ namespace WizardFramework
 
     /// <summary>
     /// Results page (wizard step 4): the segments of ParseResults.xml, and for the selected one its
-    /// text with the keywords found in it highlighted in their colours. An edited segment is saved
+    /// text with the keywords found in it shown in their highlight colours. An edited segment is saved
     /// to its Sec*.txt file (on Save, on selecting another segment, or on leaving the page), which
     /// sets SegmentsChanged so that the in-depth analysis runs again.
     /// </summary>
@@ -108,6 +108,10 @@ namespace WizardFramework
                 return;
             _SegmentFile = _Results.Tables["Segments"].Rows[lstSegments.SelectedIndex]["SegmentFile"].ToString();
             string pathFile = AppFolders.DocParsedSec + "\\" + _SegmentFile;
+            // Under Mono a RichTextBox keeps colours only once its window exists, so it is made
+            // before the page is first shown.
+            if (!rtbSegment.IsHandleCreated)
+                rtbSegment.Handle.ToString();
             rtbSegment.Text = File.Exists(pathFile) ? Files.ReadFile(pathFile) : string.Empty;
             foreach (DataRow kw in _Results.Tables["KeywordsFound"].Select("SegmentFile = '" + _SegmentFile + "'"))
             {
@@ -120,7 +124,7 @@ namespace WizardFramework
                 foreach (Match m in ParagraphParseEng.FindKeyword(rtbSegment.Text, keyword))
                 {
                     rtbSegment.Select(m.Index, m.Length);
-                    rtbSegment.SelectionBackColor = color;
+                    rtbSegment.SelectionColor = color;
                 }
             }
             rtbSegment.Select(0, 0);
@@ -254,9 +258,10 @@ namespace WizardFramework
             // 
             // rtbSegment
             // 
-            this.rtbSegment.BackColor = Color.White;
+            this.rtbSegment.BackColor = Color.Black;
             this.rtbSegment.Dock = DockStyle.Fill;
             this.rtbSegment.Font = new Font("Segoe UI", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.rtbSegment.ForeColor = Color.White;
             this.rtbSegment.Location = new Point(300, 53);
             this.rtbSegment.Name = "rtbSegment";
             this.rtbSegment.Size = new Size(364, 411);
