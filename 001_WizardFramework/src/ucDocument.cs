@@ -30,7 +30,7 @@ namespace WizardFramework
 
         public string DocumentName { get; set; } = string.Empty;
 
-        /// <summary>Lists the current project's documents and selects DocumentName again, if it is still there.</summary>
+        /// <summary>Lists the current project's documents and selects AppFolders.DocName again, if it is still there.</summary>
         public void LoadData()
         {
             lvDocs.Items.Clear();
@@ -40,7 +40,7 @@ namespace WizardFramework
                 if (name != "Temp")
                     lvDocs.Items.Add(new ListViewItem(new[] { name, Files.GetLatestFileDatetime(dir).ToString("g") }));
             }
-            SelectDoc(DocumentName);
+            SelectDoc(AppFolders.DocName);
         }
 
         /// <summary>Drops the selection.</summary>
@@ -84,6 +84,20 @@ namespace WizardFramework
         {
             if (lvDocs.SelectedItems.Count > 0 && lvDocs.SelectedItems[0].Text != DocumentName)
                 SelectDoc(lvDocs.SelectedItems[0].Text);
+        }
+
+        /// <summary>
+        /// Mono drops a Details list's column headers when its page is hidden and shown again, so the
+        /// view is set anew; the list takes the focus so that its selection shows.
+        /// </summary>
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (!Visible)
+                return;
+            lvDocs.View = View.List;
+            lvDocs.View = View.Details;
+            lvDocs.Focus();
         }
 
         private void InitializeComponent()

@@ -109,6 +109,20 @@ namespace WizardFramework
                 SelectProject(lvProjects.SelectedItems[0].Text);
         }
 
+        /// <summary>
+        /// Mono drops a Details list's column headers when its page is hidden and shown again, so the
+        /// view is set anew; the list takes the focus so that its selection shows.
+        /// </summary>
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (!Visible)
+                return;
+            lvProjects.View = View.List;
+            lvProjects.View = View.Details;
+            lvProjects.Focus();
+        }
+
         private void InitializeComponent()
         {
             this.panHeader = new Panel();
