@@ -1,12 +1,39 @@
-// Stand-in for Spire.Doc. Skeleton: it is written with the Tools issue.
+// Stand-in for Spire.Doc (e-iceblue's Word library): loads a Word (docx) or RTF document, whatever its name's
+// extension, and saves it as RTF or plain text.
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+
 namespace Spire.Doc
 {
     public enum FileFormat { Rtf, Txt }
 
     public class Document
     {
-        public void LoadFromFile(string fileName) { }
-        public void SaveToFile(string fileName, FileFormat format) { }
-        public void SaveToTxt(string fileName, System.Text.Encoding encoding) { }
+        private List<string> _paragraphs = new List<string>();
+
+        public void LoadFromFile(string fileName)
+        {
+            _paragraphs = StandInText.StartsWith(fileName, "{\\rtf") ? StandInText.Rtf(File.ReadAllText(fileName)) : StandInText.Word(fileName);
+        }
+
+        public void SaveToFile(string fileName, FileFormat format)
+        {
+            if (format == FileFormat.Txt)
+            {
+                SaveToTxt(fileName, Encoding.UTF8);
+                return;
+            }
+            StringBuilder rtf = new StringBuilder("{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0 Calibri;}}\r\n");
+            foreach (string p in _paragraphs)
+                rtf.Append(string.Concat(p.Select(c => c == '\\' || c == '{' || c == '}' ? "\\" + c : c == '\t' ? "\\tab " : c > 127 ? "\\u" + (short)c + "?" : c.ToString()))).Append("\\par\r\n");
+            File.WriteAllText(fileName, rtf.Append("}").ToString(), Encoding.ASCII);
+        }
+
+        public void SaveToTxt(string fileName, Encoding encoding)
+        {
+            File.WriteAllText(fileName, string.Join("\r\n", _paragraphs), encoding);
+        }
     }
 }
