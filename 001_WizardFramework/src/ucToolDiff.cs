@@ -320,7 +320,7 @@ namespace WizardFramework
 
             if (_ext1 == "txt")
             {
-                File.Copy(txtbFile1.Text, _TempPathFile1);
+                File.Copy(txtbFile1.Text, _TempPathFile1, true);
             }
             else
             {
@@ -335,7 +335,7 @@ namespace WizardFramework
 
             if (_ext2 == "txt")
             {
-                File.Copy(txtbFile2.Text, _TempPathFile2);
+                File.Copy(txtbFile2.Text, _TempPathFile2, true);
             }
             else
             {
@@ -530,7 +530,7 @@ namespace WizardFramework
             {
                 return;
             }
-            System.Diagnostics.Process.Start("explorer.exe", AppFolders.AppDataPathToolsDiffRuns);
+            System.Diagnostics.Process.Start("explorer.exe", "\"" + AppFolders.AppDataPathToolsDiffRuns + "\"");
         }
 
         private void lstbDiffRuns_DoubleClick(object sender, EventArgs e)

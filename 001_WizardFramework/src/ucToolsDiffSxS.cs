@@ -240,8 +240,9 @@ namespace WizardFramework
 
 
             string reportFilePath = Path.Combine(_SelectedDiffPath, "DiffReport.html");
+            // Mono's Process.Start opens no document by itself; explorer.exe opens it with its program.
             if (File.Exists(reportFilePath) )
-                Process.Start(reportFilePath);
+                Process.Start("explorer.exe", "\"" + reportFilePath + "\"");
         }
 
         private void OpenDiffSxSResults()

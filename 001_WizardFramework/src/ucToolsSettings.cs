@@ -395,13 +395,13 @@ namespace WizardFramework
             // never touch the default file.
             if (File.Exists(_customPathFile))
             {
-                Process.Start("notepad.exe", _customPathFile);;
+                Process.Start("notepad.exe", "\"" + _customPathFile + "\"");;
             }else if (File.Exists(_defaultPathFile))
             {
                 // The custom file was just found absent, so this copy without overwrite has no
                 // existing target.
                 File.Copy(_defaultPathFile, _customPathFile);
-                Process.Start("notepad.exe", _customPathFile);
+                Process.Start("notepad.exe", "\"" + _customPathFile + "\"");
             }
             else
             {
@@ -413,11 +413,11 @@ namespace WizardFramework
         {
             if (File.Exists(_customEnbeddedPathFile))
             {
-                Process.Start("notepad.exe", _customEnbeddedPathFile); ;
+                Process.Start("notepad.exe", "\"" + _customEnbeddedPathFile + "\""); ;
             }else if (File.Exists(_defaultEnbeddedPathFile))
             {
                 File.Copy(_defaultEnbeddedPathFile, _customEnbeddedPathFile);
-                Process.Start("notepad.exe", _customEnbeddedPathFile);
+                Process.Start("notepad.exe", "\"" + _customEnbeddedPathFile + "\"");
             }
             else
             {

@@ -6,6 +6,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Reflection;
 using System.Xml.Linq;
 using DiffPlex;
 using DiffPlex.DiffBuilder;
@@ -14,6 +15,18 @@ using DiffPlex.DiffBuilder.Model;
 static class Program
 {
     static void Main(string[] args)
+    {
+        // Started as "folder\DiffSxS.exe", Mono looks for DiffPlex.dll in the folder above: load it from beside the program.
+        AppDomain.CurrentDomain.AssemblyResolve += BesideProgram;
+        Compare(args);
+    }
+
+    static Assembly BesideProgram(object sender, ResolveEventArgs e)
+    {
+        return Assembly.LoadFrom(Path.Combine(Path.GetDirectoryName(typeof(Program).Assembly.Location.Replace('\\', '/')), new AssemblyName(e.Name).Name + ".dll"));
+    }
+
+    static void Compare(string[] args)
     {
         string arg = string.Join(" ", args);
         File.AppendAllText(Environment.GetEnvironmentVariable("STANDIN_LOG") ?? "/tmp/docanalyzer-standins.log", "DiffSxS.exe " + arg + "\n");
