@@ -15,6 +15,12 @@ internal static class StandInText
 {
     private static readonly string[] SkippedGroups = { "fonttbl", "colortbl", "stylesheet", "info", "pict", "listtable", "listoverridetable", "rsidtbl", "generator", "header", "footer", "object" };
 
+    private static readonly Dictionary<string, char> Symbols = new Dictionary<string, char>
+    {
+        { "lquote", '\u2018' }, { "rquote", '\u2019' }, { "ldblquote", '\u201C' }, { "rdblquote", '\u201D' },
+        { "endash", '\u2013' }, { "emdash", '\u2014' }, { "bullet", '\u2022' }
+    };
+
     public static bool StartsWith(string path, string magic)
     {
         byte[] head = new byte[magic.Length];
@@ -65,6 +71,7 @@ internal static class StandInText
                 else if (word == "u") { put((char)(param < 0 ? param + 65536 : param)); drop = uc; }
                 else if (word == "par" || word == "line" || word == "row" || word == "sect" || word == "page") put('\n');
                 else if (word == "tab" || word == "cell") put('\t');
+                else if (Symbols.ContainsKey(word)) put(Symbols[word]);
             }
         }
         return sb.ToString().Split('\n').ToList();

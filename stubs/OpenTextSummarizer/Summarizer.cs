@@ -37,7 +37,7 @@ namespace OpenTextSummarizer
         public static SummarizedDocument Summarize(SummarizerArguments args)
         {
             string text = string.IsNullOrEmpty(args.InputString) && !string.IsNullOrEmpty(args.InputFile) ? File.ReadAllText(args.InputFile) : args.InputString ?? string.Empty;
-            List<string> sentences = Regex.Split(text, @"(?<=[.!?])\s+|\r?\n\s*\r?\n").Select(s => Regex.Replace(s, @"\s+", " ").Trim()).Where(s => s.Length > 0).ToList();
+            List<string> sentences = Regex.Split(text, @"(?<=[.!?])\s+|[\r\n]+").Select(s => Regex.Replace(s, @"\s+", " ").Trim()).Where(s => s.Length > 0).ToList();
             Func<string, IEnumerable<string>> words = s => Regex.Matches(s.ToLowerInvariant(), @"[a-z][a-z'-]+").Cast<Match>().Select(m => m.Value).Where(w => !StopWords.Contains(w));
             Dictionary<string, int> frequency = sentences.SelectMany(words).GroupBy(w => w).ToDictionary(g => g.Key, g => g.Count());
             SummarizedDocument doc = new SummarizedDocument();
