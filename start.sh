@@ -6,7 +6,7 @@ cd "$(dirname "$0")"
 EXE=001_WizardFramework/bin/Debug/net48/DocAnalyzer.exe
 [ -f "$EXE" ] || dotnet build DocAnalyzer.slnx
 export MONO_IOMAP=all
-export PATH="$PWD/stubs/bin:$PATH"
+export PATH="$PWD/stubs/hosts:$PATH"
 if [ -z "$DISPLAY" ]; then
   Xvfb :98 -screen 0 1280x1024x24 >/dev/null 2>&1 &
   export DISPLAY=:98
