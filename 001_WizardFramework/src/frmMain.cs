@@ -1031,7 +1031,7 @@ namespace WizardFramework
             // Every Modes value maps to a help file. A mode added without a case here leaves the
             // string empty, and the button then does nothing.
             if (file2run.Length > 0)
-                Process.Start(file2run);
+                Process.Start("xdg-open", file2run);
               
         }
 
