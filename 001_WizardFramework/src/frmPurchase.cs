@@ -40,6 +40,7 @@ namespace WizardFramework
             this.txtbMessage.Multiline = true;
             this.txtbMessage.Name = "txtbMessage";
             this.txtbMessage.ReadOnly = true;
+            this.txtbMessage.TabStop = false;
             this.txtbMessage.Size = new Size(460, 130);
             // 
             // butPurchase

@@ -1,5 +1,6 @@
 namespace WizardFramework
 {
+    using System;
     using System.Drawing;
     using System.IO;
     using System.Speech.Synthesis;
@@ -24,7 +25,7 @@ namespace WizardFramework
         /// <summary>Shows the epic of the page named by mode and starts reading it, ending any reading before.</summary>
         public void LoadData(string mode)
         {
-            txtbEpic.Text = File.ReadAllText(Application.StartupPath + "\\Epics\\" + mode + ".txt");
+            txtbEpic.Text = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Epics", mode + ".txt"));
             _speech.SpeakAsyncCancelAll();
             _speech.SpeakAsync(txtbEpic.Text);
         }

@@ -61,7 +61,7 @@ namespace WizardFramework
             // 
             // txtbShout
             // 
-            this.txtbShout.BackColor = Color.Black;
+            this.txtbShout.BackColor = Color.FromArgb(64, 64, 64);
             this.txtbShout.BorderStyle = BorderStyle.FixedSingle;
             this.txtbShout.Font = new Font("Segoe UI", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             this.txtbShout.ForeColor = Color.White;
