@@ -37,7 +37,7 @@ namespace WizardFramework
         private void butDownload_Click(object sender, EventArgs e)
         {
             SaveChoice("No");
-            Process.Start(Global.VendorWebSite + "DocAnalyzer/Download.html");
+            Process.Start("explorer.exe", "\"" + Global.VendorWebSite + "DocAnalyzer/Download.html\"");
             Close();
         }
 
@@ -73,6 +73,7 @@ namespace WizardFramework
             this.txtbLog.Multiline = true;
             this.txtbLog.Name = "txtbLog";
             this.txtbLog.ReadOnly = true;
+            this.txtbLog.TabStop = false;
             this.txtbLog.ScrollBars = ScrollBars.Vertical;
             this.txtbLog.Size = new Size(500, 200);
             // 

@@ -1032,9 +1032,10 @@ namespace WizardFramework
                     break;
             }
             // Every Modes value maps to a help file. A mode added without a case here leaves the
-            // string empty, and the button then does nothing.
+            // string empty, and the button then does nothing. Mono's Process.Start opens no web
+            // address by itself; explorer.exe opens it in the browser.
             if (file2run.Length > 0)
-                Process.Start("xdg-open", file2run);
+                Process.Start("explorer.exe", "\"" + file2run + "\"");
               
         }
 

@@ -20,7 +20,7 @@ namespace WizardFramework
 
         private void butPurchase_Click(object sender, EventArgs e)
         {
-            Process.Start("xdg-open", Global.VendorWebSite + "DocAnalyzer/Purchase.html");
+            Process.Start("explorer.exe", "\"" + Global.VendorWebSite + "DocAnalyzer/Purchase.html\"");
         }
 
         private void InitializeComponent()
