@@ -1,10 +1,12 @@
-// Text readers shared by the document stand-ins (Spire.Doc, TikaOnDotNet): RTF (read here), Word, Excel and
-// PowerPoint (through DocumentFormat.OpenXml) and PDF (through PdfPig), each as a list of lines.
+// Text readers shared by the document stand-ins (Spire.Doc, TikaOnDotNet, Word, PdfToText): RTF (through a
+// RichTextBox), Word, Excel and PowerPoint (through DocumentFormat.OpenXml) and PDF (through PdfPig), each as a
+// list of lines; the RTF writer of Spire.Doc and Word; the record that the host stand-ins keep.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Windows.Forms;
 using DocumentFormat.OpenXml.Packaging;
 using UglyToad.PdfPig;
 using UglyToad.PdfPig.DocumentLayoutAnalysis.TextExtractor;
@@ -13,14 +15,6 @@ using S = DocumentFormat.OpenXml.Spreadsheet;
 
 internal static class StandInText
 {
-    private static readonly string[] SkippedGroups = { "fonttbl", "colortbl", "stylesheet", "info", "pict", "listtable", "listoverridetable", "rsidtbl", "generator", "header", "footer", "object" };
-
-    private static readonly Dictionary<string, char> Symbols = new Dictionary<string, char>
-    {
-        { "lquote", '\u2018' }, { "rquote", '\u2019' }, { "ldblquote", '\u201C' }, { "rdblquote", '\u201D' },
-        { "endash", '\u2013' }, { "emdash", '\u2014' }, { "bullet", '\u2022' }
-    };
-
     public static bool StartsWith(string path, string magic)
     {
         byte[] head = new byte[magic.Length];
@@ -29,52 +23,30 @@ internal static class StandInText
         return Encoding.ASCII.GetString(head) == magic;
     }
 
-    /// <summary>The text of an RTF document: groups such as the font table are skipped, \par gives a new line.</summary>
-    public static List<string> Rtf(string rtf)
+    /// <summary>The text of an RTF document, as a RichTextBox reads it.</summary>
+    public static List<string> Rtf(string path)
     {
-        StringBuilder sb = new StringBuilder();
-        Stack<bool> groups = new Stack<bool>();
-        bool skip = false;
-        int uc = 1, drop = 0;
-        Action<char> put = c => { if (drop > 0) drop--; else if (!skip) sb.Append(c); };
-        for (int i = 0; i < rtf.Length; i++)
+        using (RichTextBox rtb = new RichTextBox())
         {
-            char c = rtf[i];
-            if (c == '{') groups.Push(skip);
-            else if (c == '}') skip = groups.Count > 0 && groups.Pop();
-            else if (c != '\\') { if (c != '\r' && c != '\n') put(c); }
-            else if (++i < rtf.Length && rtf[i] == '\'' && i + 2 < rtf.Length)
-            {
-                put(Encoding.GetEncoding(1252).GetString(new[] { Convert.ToByte(rtf.Substring(i + 1, 2), 16) })[0]);
-                i += 2;
-            }
-            else if (i < rtf.Length && !char.IsLetter(rtf[i]))
-            {
-                c = rtf[i];
-                if (c == '*') skip = true;
-                else if (c == '\\' || c == '{' || c == '}') put(c);
-                else if (c == '~') put(' ');
-                else if (c == '\r' || c == '\n') put('\n');
-            }
-            else if (i < rtf.Length)
-            {
-                int start = i;
-                while (i < rtf.Length && char.IsLetter(rtf[i])) i++;
-                string word = rtf.Substring(start, i - start);
-                start = i;
-                if (i < rtf.Length && rtf[i] == '-') i++;
-                while (i < rtf.Length && char.IsDigit(rtf[i])) i++;
-                int param = i > start ? int.Parse(rtf.Substring(start, i - start)) : 0;
-                if (i >= rtf.Length || rtf[i] != ' ') i--;
-                if (SkippedGroups.Contains(word)) skip = true;
-                else if (word == "uc") uc = param;
-                else if (word == "u") { put((char)(param < 0 ? param + 65536 : param)); drop = uc; }
-                else if (word == "par" || word == "line" || word == "row" || word == "sect" || word == "page") put('\n');
-                else if (word == "tab" || word == "cell") put('\t');
-                else if (Symbols.ContainsKey(word)) put(Symbols[word]);
-            }
+            rtb.LoadFile(path, RichTextBoxStreamType.RichText);
+            return rtb.Text.Split('\n').ToList();
         }
-        return sb.ToString().Split('\n').ToList();
+    }
+
+    /// <summary>The paragraphs as an RTF document, one \par each.</summary>
+    public static string ToRtf(IEnumerable<string> paragraphs)
+    {
+        StringBuilder rtf = new StringBuilder("{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0 Calibri;}}\r\n");
+        foreach (string p in paragraphs)
+            rtf.Append(string.Concat(p.Select(c => c == '\\' || c == '{' || c == '}' ? "\\" + c : c == '\t' ? "\\tab " : c > 127 ? "\\u" + (short)c + "?" : c.ToString()))).Append("\\par\r\n");
+        return rtf.Append("}").ToString();
+    }
+
+    /// <summary>Records what a host stand-in was asked to do in $STANDIN_LOG (default /tmp/docanalyzer-standins.log).</summary>
+    public static void Record(string line)
+    {
+        string log = Environment.GetEnvironmentVariable("STANDIN_LOG");
+        File.AppendAllText(string.IsNullOrEmpty(log) ? "/tmp/docanalyzer-standins.log" : log, line + "\n");
     }
 
     public static List<string> Word(string path)

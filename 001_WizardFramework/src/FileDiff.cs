@@ -1,45 +1,39 @@
 namespace Callaro.NLineDiff
 {
-    using System;
     using System.IO;
     using System.Net;
     using System.Text;
+    using DiffPlex;
+    using DiffPlex.DiffBuilder;
+    using DiffPlex.DiffBuilder.Model;
 
     /// <summary>
-    /// Line diff of two texts as an HTML report. The longest common subsequence of the two line lists gives the
-    /// unchanged lines; the other lines of the first text are removed, those of the second added.
+    /// Line diff of two texts as an HTML report (the lines compared by NuGet's DiffPlex): the lines of the first
+    /// text not in the second are removed, those of the second not in the first added.
     /// </summary>
     public class FileDiff
     {
         public void CompareTxtFiles(string[] lines1, string[] lines2, string outFile)
         {
-            int n = lines1.Length, m = lines2.Length;
-            // common[i, j]: length of the longest common subsequence of lines1[i..] and lines2[j..].
-            int[,] common = new int[n + 1, m + 1];
-            for (int i = n - 1; i >= 0; i--)
-                for (int j = m - 1; j >= 0; j--)
-                    common[i, j] = lines1[i] == lines2[j] ? common[i + 1, j + 1] + 1 : Math.Max(common[i + 1, j], common[i, j + 1]);
-
+            DiffPaneModel model = new InlineDiffBuilder(new Differ()).BuildDiffModel(string.Join("\n", lines1), string.Join("\n", lines2), false);
             StringBuilder rows = new StringBuilder();
-            int a = 0, b = 0, added = 0, removed = 0, unchanged = 0;
-            while (a < n || b < m)
+            int added = 0, removed = 0, unchanged = 0;
+            foreach (DiffPiece line in model.Lines)
             {
-                if (a < n && b < m && lines1[a] == lines2[b])
+                if (line.Type == ChangeType.Inserted)
                 {
-                    AddRow(rows, "same", " ", lines1[a]);
-                    a++;
-                    b++;
-                    unchanged++;
+                    AddRow(rows, "add", "+", line.Text);
+                    added++;
                 }
-                else if (a < n && (b == m || common[a + 1, b] >= common[a, b + 1]))
+                else if (line.Type == ChangeType.Deleted)
                 {
-                    AddRow(rows, "del", "-", lines1[a++]);
+                    AddRow(rows, "del", "-", line.Text);
                     removed++;
                 }
                 else
                 {
-                    AddRow(rows, "add", "+", lines2[b++]);
-                    added++;
+                    AddRow(rows, "same", " ", line.Text);
+                    unchanged++;
                 }
             }
 

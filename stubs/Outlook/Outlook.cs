@@ -2,7 +2,6 @@
 // displayed for the user to send, records its recipient, subject, attachments and body in $STANDIN_LOG.
 using System;
 using System.Collections.Generic;
-using System.IO;
 
 namespace Microsoft.Office.Interop.Outlook
 {
@@ -31,9 +30,8 @@ namespace Microsoft.Office.Interop.Outlook
 
         public void Display(object modal)
         {
-            File.AppendAllText(Environment.GetEnvironmentVariable("STANDIN_LOG") ?? "/tmp/docanalyzer-standins.log",
-                "Outlook mail To: " + To + " | Subject: " + Subject + " | Attachments: " + string.Join(", ", Attachments.Files) +
-                " | Body: " + (Body ?? string.Empty).Replace(Environment.NewLine, " ") + "\n");
+            StandInText.Record("Outlook mail To: " + To + " | Subject: " + Subject + " | Attachments: " + string.Join(", ", Attachments.Files) +
+                " | Body: " + (Body ?? string.Empty).Replace(Environment.NewLine, " "));
         }
     }
 }

@@ -1,12 +1,9 @@
-// Stand-in for the PdfToText library (PDFParser): hands the text extraction to NuGet's PdfPig.
+// Stand-in for the PdfToText library (PDFParser): hands the text extraction to NuGet's PdfPig
+// (StandInText.Pdf).
 namespace PdfToText
 {
     using System;
     using System.IO;
-    using System.Text;
-    using UglyToad.PdfPig;
-    using UglyToad.PdfPig.Content;
-    using UglyToad.PdfPig.DocumentLayoutAnalysis.TextExtractor;
 
     public class PDFParser
     {
@@ -15,13 +12,7 @@ namespace PdfToText
         {
             try
             {
-                StringBuilder text = new StringBuilder();
-                using (PdfDocument pdf = PdfDocument.Open(inFileName))
-                {
-                    foreach (Page page in pdf.GetPages())
-                        text.AppendLine(ContentOrderTextExtractor.GetText(page));
-                }
-                File.WriteAllText(outFileName, text.ToString());
+                File.WriteAllLines(outFileName, StandInText.Pdf(inFileName));
                 return true;
             }
             catch (Exception)

@@ -2,7 +2,6 @@
 // extension, and saves it as RTF or plain text.
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.Text;
 
 namespace Spire.Doc
@@ -15,7 +14,7 @@ namespace Spire.Doc
 
         public void LoadFromFile(string fileName)
         {
-            _paragraphs = StandInText.StartsWith(fileName, "{\\rtf") ? StandInText.Rtf(File.ReadAllText(fileName)) : StandInText.Word(fileName);
+            _paragraphs = StandInText.StartsWith(fileName, "{\\rtf") ? StandInText.Rtf(fileName) : StandInText.Word(fileName);
         }
 
         public void SaveToFile(string fileName, FileFormat format)
@@ -25,10 +24,7 @@ namespace Spire.Doc
                 SaveToTxt(fileName, Encoding.UTF8);
                 return;
             }
-            StringBuilder rtf = new StringBuilder("{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0 Calibri;}}\r\n");
-            foreach (string p in _paragraphs)
-                rtf.Append(string.Concat(p.Select(c => c == '\\' || c == '{' || c == '}' ? "\\" + c : c == '\t' ? "\\tab " : c > 127 ? "\\u" + (short)c + "?" : c.ToString()))).Append("\\par\r\n");
-            File.WriteAllText(fileName, rtf.Append("}").ToString(), Encoding.ASCII);
+            File.WriteAllText(fileName, StandInText.ToRtf(_paragraphs), Encoding.ASCII);
         }
 
         public void SaveToTxt(string fileName, Encoding encoding)

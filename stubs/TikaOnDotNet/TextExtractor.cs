@@ -18,7 +18,7 @@ namespace TikaOnDotNet.TextExtraction
             string ext = Path.GetExtension(filePath).ToLowerInvariant();
             List<string> lines;
             if (StandInText.StartsWith(filePath, "%PDF")) lines = StandInText.Pdf(filePath);
-            else if (StandInText.StartsWith(filePath, "{\\rtf")) lines = StandInText.Rtf(File.ReadAllText(filePath));
+            else if (StandInText.StartsWith(filePath, "{\\rtf")) lines = StandInText.Rtf(filePath);
             else if (ext == ".docx") lines = StandInText.Word(filePath);
             else if (ext == ".xlsx") lines = StandInText.Excel(filePath);
             else if (ext == ".pptx") lines = StandInText.PowerPoint(filePath);

@@ -5,11 +5,7 @@ namespace Microsoft.Office.Interop.Word
 {
     using System.Collections.Generic;
     using System.IO;
-    using System.Linq;
     using System.Runtime.InteropServices;
-    using System.Text;
-    using DocumentFormat.OpenXml.Packaging;
-    using W = DocumentFormat.OpenXml.Wordprocessing;
 
     [ProgId("Word.Application")]
     public class Application
@@ -26,8 +22,7 @@ namespace Microsoft.Office.Interop.Word
         /// <summary>Reads the .docx's paragraphs; throws when the file is no .docx.</summary>
         public Document Open(string FileName)
         {
-            using (WordprocessingDocument docx = WordprocessingDocument.Open(FileName, false))
-                return new Document(docx.MainDocumentPart.Document.Body.Descendants<W.Paragraph>().Select(p => p.InnerText).ToList());
+            return new Document(StandInText.Word(FileName));
         }
     }
 
@@ -43,14 +38,7 @@ namespace Microsoft.Office.Interop.Word
         /// <summary>Saves the paragraphs as RTF (wdFormatRTF, the only format asked of it), one \par each.</summary>
         public void SaveAs(string FileName, int FileFormat)
         {
-            StringBuilder rtf = new StringBuilder("{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0 Calibri;}}\\f0\\fs22\r\n");
-            foreach (string paragraph in _Paragraphs)
-            {
-                foreach (char c in paragraph)
-                    rtf.Append(c == '\\' || c == '{' || c == '}' ? "\\" + c : c > 127 ? "\\u" + (short)c + "?" : c.ToString());
-                rtf.Append("\\par\r\n");
-            }
-            File.WriteAllText(FileName, rtf.Append("}").ToString());
+            File.WriteAllText(FileName, StandInText.ToRtf(_Paragraphs));
         }
 
         public void Close()
