@@ -8,8 +8,8 @@ namespace Callaro.DeepAnalytics
     using WizardFramework;
 
     /// <summary>
-    /// In-depth analysis of a parsed document: splits its sections (ParsedSec\Sec*.txt, the first line
-    /// the heading) into sentences, one file a section in ParseSentencesPath, and finds the
+    /// In-depth analysis of a parsed document: splits its sections (AppFolders.DocParsedSec: Sec*.txt,
+    /// the first line the heading) into sentences, one file a section in ParseSentencesPath, and finds the
     /// instructions and questions among them. A sentence is found when it starts with a phrase of
     /// QueryStart.txt or holds a phrase of QueryEmbedded.txt (whole words, any case); a found sentence
     /// ending with "?" is a question, any other an instruction. They are written as "section TAB
@@ -44,7 +44,7 @@ namespace Callaro.DeepAnalytics
             foreach (string file in Directory.GetFiles(ParseSentencesPath))
                 File.Delete(file);
 
-            foreach (string secFile in Directory.GetFiles(CurrentDocPath + "\\ParsedSec", "Sec*.txt").OrderBy(Files.GetFileName))
+            foreach (string secFile in Directory.GetFiles(AppFolders.DocParsedSec, "Sec*.txt").OrderBy(Files.GetFileName))
             {
                 string[] lines = File.ReadAllLines(secFile);
                 string name = Files.GetFileNameWOExt(secFile);
