@@ -1,7 +1,6 @@
 namespace WizardFramework
 {
     using System;
-    using System.ComponentModel;
     using System.Data;
     using System.Drawing;
     using System.IO;
@@ -19,7 +18,6 @@ namespace WizardFramework
         public delegate void ProcessHandler();
         public event ProcessHandler AnalysisResultsNotFound;
 
-        private IContainer components;
         private Panel panHeader;
         private TextBox txtbMessage;
         private Label lblHeader;
@@ -39,15 +37,6 @@ namespace WizardFramework
         public ucAnalysisResults()
         {
             InitializeComponent();
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         /// <summary>True once a segment was edited and saved; frmMain resets it when it reruns the in-depth analysis.</summary>

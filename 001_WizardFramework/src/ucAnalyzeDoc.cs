@@ -1,7 +1,6 @@
 namespace WizardFramework
 {
     using System;
-    using System.ComponentModel;
     using System.Drawing;
     using System.IO;
     using System.Linq;
@@ -16,7 +15,6 @@ namespace WizardFramework
         public delegate void ProcessHandler();
         public event ProcessHandler AnalysisCompleted;
 
-        private IContainer components;
         private Panel panHeader;
         private TextBox txtbMessage;
         private Label lblHeader;
@@ -29,15 +27,6 @@ namespace WizardFramework
         public ucAnalyzeDoc()
         {
             InitializeComponent();
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         /// <summary>Shows the current document's name and text.</summary>
