@@ -10,9 +10,10 @@ namespace WizardFramework
 
     /// <summary>
     /// Parses a plain-text document into sections and finds the keywords of every keyword group in
-    /// them. Paragraphs are separated by blank lines. A paragraph whose first line is a heading (a
-    /// short numbered line such as "1. Introduction" or "2.3 Scope", or an all-capitals line) starts a
-    /// new section; the document's first line always opens the first one.
+    /// them. Paragraphs are separated by blank lines. A heading (a short numbered line such as
+    /// "1. Introduction" or "2.3 Scope", or an all-capitals line) starts a new section when it begins a
+    /// paragraph or follows a paragraph line that ends a sentence (".", "?", "!" or ":"), as in text with
+    /// no blank lines; the document's first line always opens the first one.
     /// Output: ParseSec\Sec0001.txt... (the heading line, then the paragraphs, one a line, separated
     /// by blank lines); ParseSecXML\ParseResults.xml (DataSet ParseResults: table Segments with
     /// SegmentFile and Heading, table KeywordsFound with SegmentFile, KeywordGroup, Keyword,
@@ -53,8 +54,11 @@ namespace WizardFramework
                             sections[sections.Count - 1].Add(para);
                         para = string.Empty;
                     }
-                    else if (para == string.Empty && (sections.Count == 0 || IsHeading(line)))
+                    else if ((para == string.Empty || ".?!:".IndexOf(para[para.Length - 1]) >= 0) && (sections.Count == 0 || IsHeading(line)))
                     {
+                        if (para != string.Empty)
+                            sections[sections.Count - 1].Add(para);
+                        para = string.Empty;
                         sections.Add(new List<string> { line });
                         paragraphs++;
                     }

@@ -92,6 +92,22 @@ public class AnalyzeResultsTests
     }
 
     [Fact]
+    public void Parse2_WithoutBlankLines_AHeadingAfterASentenceStartsASection_AWrappedLineStaysInItsParagraph()
+    {
+        TestHome.NewHome();
+        AppFolders.ProjectName = "P";
+        AppFolders.DocName = "D";
+        string doc = Path.Combine(AppFolders.CurrentDocPath, "D.txt");
+        File.WriteAllText(doc, "1. Scope\nThe vendor shall deliver\n10 days after award\nof the contract.\n2. Questions\nHow will you train?\n3. Submission\nReply by mail.");
+
+        Assert.Equal(6, Parser().Parse2(doc));
+
+        Assert.Equal(3, Directory.GetFiles(AppFolders.DocParsedSec, "Sec*.txt").Length);
+        Assert.Equal("1. Scope\nThe vendor shall deliver 10 days after award of the contract.", Sec("Sec0001.txt").Replace("\r", ""));
+        Assert.Equal("2. Questions\nHow will you train?", Sec("Sec0002.txt").Replace("\r", ""));
+    }
+
+    [Fact]
     public void Parse2_SkipsAKeywordGroupThatCannotBeRead_AndSaysSo()
     {
         TestHome.NewHome();
