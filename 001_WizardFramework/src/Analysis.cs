@@ -68,15 +68,17 @@ namespace Callaro.DeepAnalytics
         }
 
         /// <summary>
-        /// One phrase a line: the defaults beside the executable (the base folder: Application.StartupPath
-        /// in the program, the test folder in tests), or the custom copies in the app-data folder when
-        /// the Settings tool saved "no" (any case) for the default definitions.
+        /// One phrase a line: the default beside the executable (the base folder: Application.StartupPath
+        /// in the program, the test folder in tests), or, when the Settings tool saved "no" (any case) for
+        /// the default definitions, the list's custom copy in the app-data folder where there is one (a
+        /// list never edited is its default).
         /// </summary>
         private static string[] ReadPhrases(string fileName)
         {
             IniFile ini = new IniFile();
             ini.Load(AppFolders.InIFile);
-            bool useDefault = ini.GetKeyValue(CurrentSettings.configSecUserSettings, CurrentSettings.configKeyUseDefaultInstQuestParameters).ToLower() != "no";
+            bool useDefault = ini.GetKeyValue(CurrentSettings.configSecUserSettings, CurrentSettings.configKeyUseDefaultInstQuestParameters).ToLower() != "no"
+                || !File.Exists(Path.Combine(AppFolders.AppDataPath, fileName));
             string path = Path.Combine(useDefault ? AppDomain.CurrentDomain.BaseDirectory : AppFolders.AppDataPath, fileName);
             return File.ReadAllLines(path).Select(p => p.Trim()).Where(p => p != string.Empty).ToArray();
         }

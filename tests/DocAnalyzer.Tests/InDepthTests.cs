@@ -50,10 +50,17 @@ public class InDepthTests
         analysis.Run();
         Assert.Equal(new[] { "Our office opens at nine." }, analysis.Instructions.Select(f => f[1]));
         Assert.Equal(new[] { "Is the office near?" }, analysis.Questions.Select(f => f[1]));
+
+        // Only the starting phrases edited: the embedded ones are the defaults.
+        File.Delete(AppFolders.AppDataPath + "\\QueryEmbedded.txt");
+        analysis = new Analysis { CurrentDocPath = AppFolders.CurrentDocPath };
+        analysis.Run();
+        Assert.Equal(new[] { "The vendor shall deliver the system." }, analysis.Instructions.Select(f => f[1]));
+        Assert.Equal(new[] { "Is the office near?" }, analysis.Questions.Select(f => f[1]));
     }
 
     [Fact]
-    public void RunPage_RunsTheAnalysisAndRaisesCompleted_TheResultsPageShowsWhatWasFound_AMissingListFailsTheRun()
+    public void RunPage_RunsTheAnalysisAndRaisesCompleted_TheResultsPageShowsWhatWasFound_AFailedRunRaisesNothing()
     {
         ParsedDemo();
         ucDeepAnalyticsRun run = new ucDeepAnalyticsRun();
@@ -69,8 +76,9 @@ public class InDepthTests
         Assert.Equal("Sec0002 2. Staff", grids[1].Rows[0].Cells[0].Value);
         Assert.Equal("How many staff will you assign?", grids[1].Rows[0].Cells[1].Value);
 
-        // Custom lists chosen but never made: the run stops with its message and raises nothing.
-        CurrentSettings.SetAppInIFile(CurrentSettings.configSecUserSettings, CurrentSettings.configKeyUseDefaultInstQuestParameters, "no");
+        // The sentences folder cannot be made (a file holds its name): the run stops with its message and raises nothing.
+        Directory.Delete(AppFolders.CurrentDocPath + "\\ParsedSentences", true);
+        File.WriteAllText(AppFolders.CurrentDocPath + "\\ParsedSentences", "");
         run.RunDeepAnalytics();
         Assert.Equal(1, completed);
     }
