@@ -229,7 +229,7 @@ namespace WizardFramework
         public string SelectNewDocumentFile(string pathFile)
         {
             // Returns "Error" when the source is missing and an empty string when conversion
-            // fails. Otherwise it returns the temp path of the file to import: .txt and .rtf as
+            // fails or the type is not supported. Otherwise it returns the temp path of the file to import: .txt and .rtf as
             // copied, .pdf as text, .doc and .docx as RTF. The extension is matched without regard
             // to case.
             if (!File.Exists(pathFile))
@@ -245,10 +245,13 @@ namespace WizardFramework
             //Put a copy of the file in the Temp directory
             string sToFilePathName = this._TempPath + "\\" + fileName;
             // Conversion works on a copy in the temp folder; an older copy is deleted because
-            // File.Copy does not overwrite.
-            if (File.Exists(sToFilePathName))
-                File.Delete(sToFilePathName);
-            File.Copy(pathFile, sToFilePathName);
+            // File.Copy does not overwrite. A file picked from the temp folder is its own copy.
+            if (Path.GetFullPath(pathFile.Replace('\\', '/')) != Path.GetFullPath(sToFilePathName.Replace('\\', '/')))
+            {
+                if (File.Exists(sToFilePathName))
+                    File.Delete(sToFilePathName);
+                File.Copy(pathFile, sToFilePathName);
+            }
 
             string sConvertFilePathName = string.Empty;
 
@@ -293,7 +296,11 @@ namespace WizardFramework
                         return _CurrentPathFile;
                     }
                     break;
-
+                default:
+                    _CurrentPathFile = string.Empty;
+                    _TempConvertedPathFile = string.Empty;
+                    _ErrorMessage = "The Document Analyzer does not support the " + fileExtention.ToLower() + " file type";
+                    return _CurrentPathFile;
             }
 
             return _TempConvertedPathFile;

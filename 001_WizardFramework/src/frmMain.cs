@@ -633,6 +633,7 @@ namespace WizardFramework
                         // hint for the newly selected document.
                         ModeAdjustments();
                     }
+                    fd.Dispose();
                     break;
                     #endregion
             }
@@ -673,6 +674,7 @@ namespace WizardFramework
                         ucDocument1.SelectDoc(AppFolders.DocName);
                         ModeAdjustments();
                     }
+                    fd.Dispose();
                     break;
                 #endregion
             }

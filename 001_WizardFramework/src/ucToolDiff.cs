@@ -121,8 +121,8 @@ namespace WizardFramework
             {
                 Cursor.Current = Cursors.WaitCursor;
                 _SelectedFile1 = openFileDialog1.FileName;
-                // The path is shown even if the type is rejected below. Run later reads the source
-                // path from this box.
+                // The path is cleared again if the type or its temp copy is rejected below. Run
+                // later reads the source path from this box.
                 txtbFile1.Text = _SelectedFile1;
 
                 _fileName1 = Files.GetFileName(_SelectedFile1, out _ext1);
@@ -138,6 +138,11 @@ namespace WizardFramework
 
                     // Conversion reads this copy, not the selected file.
                     _TempPathFile1 = GetTempPathFile(AppFolders.AppDataPathToolsDiffTemp1, _fileName1, txtbFile1.Text);
+                    if (_TempPathFile1 == string.Empty)
+                    {
+                        txtbFile1.Text = string.Empty;
+                        return;
+                    }
 
 
                     //Delete Converted File if it already Exists
@@ -157,6 +162,7 @@ namespace WizardFramework
                         catch
                         {
                             lblMessage.Text = "Error: Unable to delete temp file: " + _TempConvertedPathFile1 + "File is Locked";
+                            txtbFile1.Text = string.Empty;
                             return;
                         }
                     }
@@ -170,6 +176,7 @@ namespace WizardFramework
                 }
                 else
                 {
+                    txtbFile1.Text = string.Empty;
                     string msg = "The Document Analyzer does not support the " + _ext1 + " file type";
 
                     MessageBox.Show(msg, "File Type Not Supported", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -249,6 +256,11 @@ namespace WizardFramework
                     IsValid = true;
 
                     _TempPathFile2 = GetTempPathFile(AppFolders.AppDataPathToolsDiffTemp2, _fileName2, txtbFile2.Text);
+                    if (_TempPathFile2 == string.Empty)
+                    {
+                        txtbFile2.Text = string.Empty;
+                        return;
+                    }
 
 
                     //Delete Converted File if it already Exists
@@ -264,6 +276,7 @@ namespace WizardFramework
                         catch
                         {
                             lblMessage.Text = "Error: Unable to delete temp file: " + _TempConvertedPathFile2 + "File is Locked";
+                            txtbFile2.Text = string.Empty;
                             return;
                         }
                     }
@@ -275,6 +288,7 @@ namespace WizardFramework
                 }
                 else
                 {
+                    txtbFile2.Text = string.Empty;
                     string msg = "The Document Analyzer does not support the " + _ext2 + " file type";
 
                     MessageBox.Show(msg, "File Type Not Supported", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -367,6 +381,7 @@ namespace WizardFramework
                 StartInfo = { FileName = _DiffViewer, Arguments = "\"" + outFile + "\"" }
             };
             diffProc.Start();
+            diffProc.Dispose();
 
             // Reloading adds the new report to the list and shows Open and Delete.
             LoadData();
@@ -441,8 +456,7 @@ namespace WizardFramework
             else if (ext == "rtf")
             {
                 document.LoadFromFile(TempPathFile);
-                // Encoding.ASCII writes every character outside ASCII as '?'.
-                document.SaveToTxt(TempConvertedPathFile, System.Text.Encoding.ASCII);
+                document.SaveToTxt(TempConvertedPathFile, System.Text.Encoding.UTF8);
             }
 
             return true;
@@ -480,6 +494,7 @@ namespace WizardFramework
                     StartInfo = { FileName = _DiffViewer, Arguments = "\"" + file + "\"" }
                 };
                 diffProc.Start();
+                diffProc.Dispose();
             }
         }
 

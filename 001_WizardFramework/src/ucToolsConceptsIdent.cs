@@ -384,6 +384,8 @@ namespace WizardFramework
                 Brush b = new SolidBrush(c);
                 g.DrawString(n, f, Brushes.Black, rec.X, rec.Top);
                 g.FillRectangle(b, rec.X + 110, rec.Y + 5, rec.Width - 10, rec.Height - 10);
+                f.Dispose();
+                b.Dispose();
             }
         }
 
@@ -402,6 +404,8 @@ namespace WizardFramework
                 Brush b = new SolidBrush(c);
                 g.DrawString(n, f, Brushes.Black, rec.X, rec.Top);
                 g.FillRectangle(b, rec.X + 110, rec.Y + 5, rec.Width - 10, rec.Height - 10);
+                f.Dispose();
+                b.Dispose();
             }
         }
 
@@ -864,13 +868,13 @@ namespace WizardFramework
                     // The concepts are joined as "a, b, " and the trailing ", " is cut. The last
                     // comma is then replaced by " &". For example, {"cost","scope","risk"} becomes
                     // "cost, scope, risk, ", then "cost, scope, risk", then "cost, scope & risk".
-                    // With no concepts Substring gets a negative length, and with one concept
-                    // LastIndexOf returns -1 and Remove throws. Either way the catch below writes
-                    // the error files.
+                    // No concepts give an empty text and one concept is written as it is.
                     var fieldNouns = string.Concat(output.ToArray());
-                    fieldNouns = fieldNouns.Substring(0, fieldNouns.Length - 2);
+                    if (fieldNouns.Length > 0)
+                        fieldNouns = fieldNouns.Substring(0, fieldNouns.Length - 2);
                     int idx = fieldNouns.LastIndexOf(',');
-                    fieldNouns = fieldNouns.Remove(idx, 1).Insert(idx, " &");
+                    if (idx > -1)
+                        fieldNouns = fieldNouns.Remove(idx, 1).Insert(idx, " &");
                     //------------------------------
                     // Build Output file path
                     //------------------------------

@@ -114,6 +114,7 @@ namespace WizardFramework
                 // The extension is compared in lower case and without a leading dot.
                 if (_ext1 != "rtf" && _ext1 != "doc" && _ext1 != "docx" && _ext1 != "rtf" && _ext1 != "pdf" && _ext1 != "txt")
                 {
+                    txtbFile1.Text = string.Empty;
                     string strMsg = "The Document Analyzer does not support the " + _ext1 + " file type";
                     MessageBox.Show(strMsg, "File Type Not Supported", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     lblMessage.Text = strMsg;
@@ -121,6 +122,11 @@ namespace WizardFramework
                 }
 
                 _TempPathFile1 = GetTempPathFile(AppFolders.AppDataPathToolsDiffTemp1, _fileName1, txtbFile1.Text);
+                if (_TempPathFile1 == string.Empty)
+                {
+                    txtbFile1.Text = string.Empty;
+                    return;
+                }
             }
             else
             {
@@ -141,6 +147,7 @@ namespace WizardFramework
                 catch (Exception)
                 {
                     lblMessage.Text = "Error: Unable to delete temp file: " + _TempConvertedPathFile1 + "File is Locked";
+                    txtbFile1.Text = string.Empty;
                     return;
                 }
             }
@@ -207,6 +214,9 @@ namespace WizardFramework
             butOpenRpt.Visible = false;
             butOpenDiffSxS.Visible = false;
             butEmail.Visible = false;
+            // Clearing the list on a reload raises this event with nothing selected.
+            if (lstbDiffRuns.SelectedItem == null)
+                return;
             butDelete.Visible = true;
 
             // Each list item is a folder name under AppDataPathToolsDiff2, so the item text
@@ -336,6 +346,7 @@ namespace WizardFramework
                 _ext2 = _ext2.ToLower();
                 if (_ext2 != "rtf" && _ext2 != "doc" && _ext2 != "docx" && _ext2 != "rtf" && _ext2 != "pdf" && _ext2 != "txt")
                 {
+                    txtbFile2.Text = string.Empty;
                     string strMsg = "The Document Analyzer does not support the " + _ext2 + " file type";
                     MessageBox.Show(strMsg, "File Type Not Supported", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     lblMessage.Text = strMsg;
@@ -345,6 +356,11 @@ namespace WizardFramework
                 // Uses a separate temp folder from file 1, so two files with the same name do not
                 // overwrite each other.
                 _TempPathFile2 = GetTempPathFile(AppFolders.AppDataPathToolsDiffTemp2, _fileName2, txtbFile2.Text);
+                if (_TempPathFile2 == string.Empty)
+                {
+                    txtbFile2.Text = string.Empty;
+                    return;
+                }
             }
             else
             {
@@ -363,6 +379,7 @@ namespace WizardFramework
                 catch (Exception)
                 {
                     lblMessage.Text = "Error: Unable to delete temp file: " + _TempConvertedPathFile2 + "File is Locked";
+                    txtbFile2.Text = string.Empty;
                     return;
                 }
             }

@@ -429,14 +429,13 @@ namespace WizardFramework
         {
             if (MessageBox.Show("Are you sure you want to reset to Default?", "Confirm Reset to Default", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                if (File.Exists(_customPathFile))
-                {
-                    // Deleted before copying so the copy has no target in its way.
-                    File.Delete(_customPathFile);
-                }
-               
                  if (File.Exists(_defaultPathFile))
                 {
+                    if (File.Exists(_customPathFile))
+                    {
+                        // Deleted before copying so the copy has no target in its way.
+                        File.Delete(_customPathFile);
+                    }
                     File.Copy(_defaultPathFile, _customPathFile);
                 }
                 else

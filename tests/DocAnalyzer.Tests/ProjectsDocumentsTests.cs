@@ -54,6 +54,11 @@ public class ProjectsDocumentsTests
         Assert.True(rfp.AddNewDocument(), rfp.ErrorMessage);
         Assert.Equal(AppFolders.Project + "\\Bid\\rfp\\" + imported, rfp.CurrentPathFile);
         Assert.Contains("Scope of work", File.ReadAllText(rfp.CurrentPathFile));
+
+        // A file picked from the project's temp folder is imported as it is.
+        rfp = Import("again", MakeFile(AppFolders.ProjectCurrentTemp, source, "Scope of work"), out tempFile);
+        Assert.True(rfp.AddNewDocument(), rfp.ErrorMessage);
+        Assert.Contains("Scope of work", File.ReadAllText(rfp.CurrentPathFile));
     }
 
     [Fact]
@@ -87,6 +92,12 @@ public class ProjectsDocumentsTests
             Assert.StartsWith("Unable to convert file", rfp.ErrorMessage);
             Assert.False(rfp.AddNewDocument());
         }
+
+        // An unsupported type after a good pick imports nothing.
+        RFPManager reused = Import("old", MakeFile(home, "rfp.txt", "Scope"), out tempFile);
+        Assert.Equal(string.Empty, reused.SelectNewDocumentFile(MakeFile(home, "rfp.odt", "Scope")));
+        Assert.StartsWith("The Document Analyzer does not support the odt", reused.ErrorMessage);
+        Assert.False(reused.AddNewDocument());
     }
 
     [Fact]

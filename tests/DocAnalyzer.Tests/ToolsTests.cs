@@ -35,6 +35,16 @@ public class ToolsTests
         Assert.Equal("[1] The vendor shall provide network equipment.\r\n\r\n", File.ReadAllText(Path.Combine(folder, "SumText.txt")));
         Assert.Equal(new[] { "2\tthe vendor shall provide" }, File.ReadAllLines(Path.Combine(folder, "CommonPhrases.txt")));
         Assert.Equal("Analysis Completed", Find<Label>(tool, "lblWait").Text);
+
+        // A single concept is written as it is, and the summary still follows.
+        File.WriteAllText(doc, "Training.");
+        tool = NewDocsExplorer("second", doc);
+        Find<CheckBox>(tool, "chkbFindCommonNouns").Checked = true;
+        Find<CheckBox>(tool, "chkbSummaries").Checked = true;
+        Run(tool);
+        folder = Path.Combine(AppFolders.AppDataPathToolsDocsExplorerXML, "rfp");
+        Assert.Equal("training", File.ReadAllText(Path.Combine(folder, "SumCommonWords.txt")));
+        Assert.Equal("[1] Training.\r\n\r\n", File.ReadAllText(Path.Combine(folder, "SumText.txt")));
     }
 
     [Fact]
