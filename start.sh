@@ -3,7 +3,7 @@
 # seeds the Internet Explorer version in Mono's registry and puts the host stand-ins on PATH.
 set -e
 cd "$(dirname "$0")"
-EXE=001_WizardFramework/bin/Debug/net48/DocAnalyzer.exe
+EXE=WizardFramework/bin/Debug/net48/DocAnalyzer.exe
 [ -f "$EXE" ] || dotnet build DocAnalyzer.slnx
 export MONO_IOMAP=all
 export PATH="$PWD/stubs/hosts:$PATH"
