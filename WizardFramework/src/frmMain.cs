@@ -311,7 +311,7 @@ namespace WizardFramework
 
             switch (_currentMode)
             {
-                #region Page1
+                #region Start
                 case Modes.Start:
                     ucStart1.Location = new System.Drawing.Point(250, 0);
                     ucStart1.Dock = DockStyle.Fill;
@@ -326,7 +326,7 @@ namespace WizardFramework
                     ucPhaseStatus1.UpdateStatus(string.Empty);
                     break;
                 #endregion
-                #region Page2
+                #region Keywords
                 case Modes.Keywords:
                     ucKeywords1.Location = new System.Drawing.Point(250, 0);
                     ucKeywords1.Dock = DockStyle.Fill;
@@ -346,7 +346,7 @@ namespace WizardFramework
                     ucPhaseStatus1.UpdateStatus(string.Empty);
                     break;
                 #endregion
-                #region Page3
+                #region Tools
                 case Modes.Tools:
                     ucTools1.Dock = DockStyle.Fill;
                     ucTools1.LoadData();
@@ -362,7 +362,7 @@ namespace WizardFramework
 
                     break;
                 #endregion
-                #region Page4
+                #region Project
                 case Modes.Project:
                     ucProjects1.LoadData();
                     ucProjects1.Location = new System.Drawing.Point(250, 0);
@@ -380,7 +380,7 @@ namespace WizardFramework
                     lblNoteClickButton.Visible = true;
                     break;
                 #endregion
-                #region Page5
+                #region Docs
                 case Modes.Docs:
                     ucDocument1.Location = new System.Drawing.Point(250, 0);
                     ucDocument1.Dock = DockStyle.Fill;
@@ -397,7 +397,7 @@ namespace WizardFramework
                     lblNoteClickButton.Visible = true;
                     break;
                 #endregion
-                #region Page6
+                #region Analyze
                 case Modes.Analyze:
                     ucAnalyzeDoc1.Location = new System.Drawing.Point(250, 0);
                     ucAnalyzeDoc1.Dock = DockStyle.Fill;
@@ -427,7 +427,7 @@ namespace WizardFramework
                     }
                     break;
                 #endregion
-                #region Page7
+                #region Results
                 case Modes.Results:
                     ucAnalysisResults1.Location = new System.Drawing.Point(250, 0);
                     ucAnalysisResults1.Dock = DockStyle.Fill;
@@ -451,7 +451,7 @@ namespace WizardFramework
                     lblNoteClickButton.Visible = true;
                     break;
                 #endregion
-                #region Page8
+                #region InDepthAnalyze
                 case Modes.InDepthAnalyze:
                     // This page either shows the run panel or, when a fresh run is not needed,
                     // skips ahead to the existing results.
@@ -488,7 +488,7 @@ namespace WizardFramework
                     }
                     break;
                 #endregion
-                #region Page9
+                #region InDepthResults
                 case Modes.InDepthResults:
                     ucDeepAnalyticsResults1.Location = new System.Drawing.Point(250, 0);
                     ucDeepAnalyticsResults1.Dock = DockStyle.Fill;
@@ -594,7 +594,7 @@ namespace WizardFramework
         {
             switch (_currentMode)
             {
-                #region Page2
+                #region Keywords
                 case Modes.Keywords:
                     int itemCnt = ucKeywords1.Count;
                     if (itemCnt == 0)
@@ -617,12 +617,12 @@ namespace WizardFramework
                     }
                     break;
                 #endregion
-                #region Page4
+                #region Project
                 case Modes.Project:
                     ucProjects1.AddNew();
                     break;
                 #endregion
-                #region Page5
+                #region Docs
                 case Modes.Docs:
                     frmDocuments2 fd = new frmDocuments2();
                     if (fd.ShowDialog(this) == DialogResult.OK)
@@ -643,7 +643,7 @@ namespace WizardFramework
         {
             switch (_currentMode)
             {
-                #region Page2
+                #region Keywords
                 case Modes.Keywords:
                     int itemCnt = ucKeywords1.Count;
                     if (itemCnt == 0)
@@ -659,12 +659,12 @@ namespace WizardFramework
                     ucKeywords1.LoadData();
                     break;
                 #endregion
-                #region Page4
+                #region Project
                 case Modes.Project:
                     ucProjects1.Edit();
                     break;
                 #endregion
-                #region Page5
+                #region Docs
                 case Modes.Docs:
                     string docName = ucDocument1.DocumentName;
                     frmDocuments2 fd = new frmDocuments2(docName);
@@ -684,7 +684,7 @@ namespace WizardFramework
         {
             switch (_currentMode)
             {
-                #region Page2
+                #region Keywords
                 case Modes.Keywords:
                     int itemCnt = ucKeywords1.Count;
                     if (itemCnt == 0)
@@ -695,7 +695,7 @@ namespace WizardFramework
                     }
                     break;
                 #endregion
-                #region Page4
+                #region Project
                 case Modes.Project:
                     // The analysis panels are cleared first so they do not keep showing data for
                     // the project being deleted. DoEvents lets them repaint before the delete
@@ -715,7 +715,7 @@ namespace WizardFramework
                     }
                     break;
                 #endregion
-                #region Page5
+                #region Docs
                 case Modes.Docs:
                     ucAnalyzeDoc1.Clear();
                     ucAnalysisResults1.Clear();
