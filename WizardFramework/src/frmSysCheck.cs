@@ -80,7 +80,7 @@ namespace WizardFramework
                 // settings file. If it is the same, the notice is shown only when the hide setting
                 // is exactly "No"; any other value suppresses it.
                 bool showRelease = false;
-                if (lastestRelease.ToString() != LatestVersion)
+                if (lastestRelease != LatestVersion)
                 {
                   showRelease = true;
                 }
@@ -95,7 +95,7 @@ namespace WizardFramework
 
                 if (showRelease)
                 {
-                    frmLastestReleaseInfo form = new frmLastestReleaseInfo(msg, lastestReleaseLog, lastestRelease.ToString(), true);
+                    frmLastestReleaseInfo form = new frmLastestReleaseInfo(msg, lastestReleaseLog, lastestRelease, true);
                     form.ShowDialog();
                 }
                 

@@ -73,17 +73,17 @@ namespace WizardFramework
 
             // Only .html reports are listed. The .info files in the same folder are skipped, and
             // names are shown without extension.
-            string[] Files = Directory.GetFiles(AppFolders.AppDataPathToolsDiffRuns, "*.html");
+            string[] reportFiles = Directory.GetFiles(AppFolders.AppDataPathToolsDiffRuns, "*.html");
 
             int count = 0;
-            string html = string.Empty;
+            string reportName = string.Empty;
 
-            foreach (string sfile in Files)
+            foreach (string sfile in reportFiles)
             {
-                html = WizardFramework.Files.GetFileNameWOExt(sfile);
-                if (html != string.Empty)
+                reportName = Files.GetFileNameWOExt(sfile);
+                if (reportName != string.Empty)
                 {
-                    lstbDiffRuns.Items.Add(html);
+                    lstbDiffRuns.Items.Add(reportName);
                     count = count + 1;
                 }
             }
@@ -130,12 +130,8 @@ namespace WizardFramework
                 // Lower-casing lets upper-case extensions match the checks below.
                 _ext1 = _ext1.ToLower();
 
-                bool IsValid = false;
-
                 if (_ext1 == "rtf" || _ext1 == "doc" || _ext1 == "docx" || _ext1 == "rtf" || _ext1 == "pdf" || _ext1 == "txt")
                 {
-                    IsValid = true;
-
                     // Conversion reads this copy, not the selected file.
                     _TempPathFile1 = GetTempPathFile(AppFolders.AppDataPathToolsDiffTemp1, _fileName1, txtbFile1.Text);
                     if (_TempPathFile1 == string.Empty)
@@ -194,7 +190,7 @@ namespace WizardFramework
         {
             string TempPathFile = tempFolder + "\\" + fileName;
             bool IsExecuted = false;
-            string count = string.Empty;
+            string prefix = string.Empty;
 
 
             // The loop ends only once a copy succeeds. Each pass where the name still exists after
@@ -217,8 +213,8 @@ namespace WizardFramework
 
                 if (File.Exists(TempPathFile))
                 {
-                    count = count + "~";
-                    TempPathFile = tempFolder + "\\" + count + fileName;
+                    prefix = prefix + "~";
+                    TempPathFile = tempFolder + "\\" + prefix + fileName;
                 }
                 else
                 {
@@ -249,12 +245,8 @@ namespace WizardFramework
                 _fileNameWOExt2 = Files.GetFileNameWOExt(_SelectedFile2);
                 _ext2 = _ext2.ToLower();
 
-                bool IsValid = false;
-
                 if (_ext2 == "rtf" || _ext2 == "doc" || _ext2 == "docx" || _ext2 == "rtf" || _ext2 == "pdf" || _ext2 == "txt")
                 {
-                    IsValid = true;
-
                     _TempPathFile2 = GetTempPathFile(AppFolders.AppDataPathToolsDiffTemp2, _fileName2, txtbFile2.Text);
                     if (_TempPathFile2 == string.Empty)
                     {
@@ -394,8 +386,8 @@ namespace WizardFramework
         private string RunDiff(string file1, string file2)
         {
 
-            string[] Html0 = Files.ReadFile2Array(file1);
-            string[] Html1 = Files.ReadFile2Array(file2);
+            string[] lines1 = Files.ReadFile2Array(file1);
+            string[] lines2 = Files.ReadFile2Array(file2);
 
             string outFile = AppFolders.AppDataPathToolsDiffRuns + "\\" + txtbDocName.Text + ".html";
 
@@ -408,7 +400,7 @@ namespace WizardFramework
             }
 
             FileDiff diffMgr = new FileDiff();
-            diffMgr.CompareTxtFiles(Html0, Html1, outFile);
+            diffMgr.CompareTxtFiles(lines1, lines2, outFile);
 
             // "{0:f}" is the full date with short time, in the current culture.
             string lineInfo = "File 1: " + txtbFile1.Text + Environment.NewLine +

@@ -23,7 +23,7 @@ namespace WizardFramework
 
         private string _TempPathFile1 = string.Empty;
         private string _TempPathFile2 = string.Empty;
-        private string _DiffViewer = string.Empty;
+        private string _DiffSxS = string.Empty;
         private string _SelectedDiffPath = string.Empty;
         private string _newDiffResults = string.Empty;
 
@@ -48,10 +48,10 @@ namespace WizardFramework
 
             String strExePath = Application.StartupPath;
 
-            _DiffViewer = strExePath + "\\DiffSxS.exe";
+            _DiffSxS = strExePath + "\\DiffSxS.exe";
             // Without DiffSxS.exe next to the application, no file can be picked and the list is
             // left as it was.
-            if (File.Exists(_DiffViewer))
+            if (File.Exists(_DiffSxS))
             {
                 butLoadFile1.Visible = true;
                 butLoadFile2.Visible = true;
@@ -224,17 +224,17 @@ namespace WizardFramework
             _SelectedDiffPath = Path.Combine(AppFolders.AppDataPathToolsDiff2, lstbDiffRuns.GetItemText(lstbDiffRuns.SelectedItem));
 
             //Check to see what is in the folder
-            string[] subdirectoryEntries = Directory.GetFiles(_SelectedDiffPath);
+            string[] files = Directory.GetFiles(_SelectedDiffPath);
 
             // Loop through the files
-            foreach (string subdirectory in subdirectoryEntries)
+            foreach (string file in files)
             {
-                if (subdirectory.IndexOf("DiffReport.html") > -1)
+                if (file.IndexOf("DiffReport.html") > -1)
                 {
                     butOpenRpt.Visible = true;
                     butEmail.Visible = true;
                 }
-                else if (subdirectory.IndexOf("DiffResults.xml") > -1)
+                else if (file.IndexOf("DiffResults.xml") > -1)
                 {
                     butOpenDiffSxS.Visible = true;
                 }
@@ -261,7 +261,7 @@ namespace WizardFramework
                 return;
 
             Process proc = new Process();
-            proc.StartInfo.FileName = _DiffViewer;
+            proc.StartInfo.FileName = _DiffSxS;
             // Quoted so a folder path containing spaces reaches the viewer as one argument.
             proc.StartInfo.Arguments = "\"" + _SelectedDiffPath + "\"";
             proc.Start();
@@ -451,14 +451,14 @@ namespace WizardFramework
         {
             lblMessage.Text = string.Empty;
             //What is the Compared Name?
-            string runName;
+            string msg;
             // A comparison needs a name because it becomes both the .info file name and the
             // results folder name.
             if (txtbDocName.Text == string.Empty)
             {
-                runName = "Please enter a Compared Name.";
-                MessageBox.Show(runName, "Compared Name Required", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                lblMessage.Text = runName;
+                msg = "Please enter a Compared Name.";
+                MessageBox.Show(msg, "Compared Name Required", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                lblMessage.Text = msg;
                 return;
             }
 
@@ -469,9 +469,9 @@ namespace WizardFramework
             string infoPath = AppFolders.AppDataPathToolsDiffRuns + "\\" + txtbDocName.Text.Trim()+".info";
             if (File.Exists(infoPath))
             {
-                runName = "Please enter another Compared Name.";
-                MessageBox.Show(runName, "Compared Name Already Exists", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                lblMessage.Text = runName;
+                msg = "Please enter another Compared Name.";
+                MessageBox.Show(msg, "Compared Name Already Exists", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                lblMessage.Text = msg;
 
                 return;
             }
@@ -534,7 +534,7 @@ namespace WizardFramework
                         "|" + txtbFile2.Text.Trim() +
                 "\"";
 
-            Process.Start(_DiffViewer, argv);
+            Process.Start(_DiffSxS, argv);
             // The viewer runs in its own process, so completion is detected by polling once a
             // second for DiffResults.xml in the new comparison folder.
             timer1.Interval = 1000;
