@@ -41,8 +41,8 @@ namespace Callaro.RTF.Generation
             fpHeader.AppendText(new RtfFormattedText(PropIAm + ": " + PropName + "  " + DocTypeIAm + ": " + DocType, RtfCharacterFormatting.Bold));
             
             // ************ Table Header END *************************
-            String[] split = headerCaptions.Split('|');
-            int numCols = split.Length;
+            String[] captions = headerCaptions.Split('|');
+            int numCols = captions.Length;
             int numRows = dt.Rows.Count;
             // Header captions fill row 0, so the table needs one row per record plus one; its
             // column count comes from the caption count, not from dt.Columns.
@@ -65,9 +65,9 @@ namespace Callaro.RTF.Generation
 
             // ************ Table Content START *************************
             // RtfTableCell objects represents table cells in a RtfTable. 
-            for (int i = 0; i < split.Length; i++ )
+            for (int i = 0; i < captions.Length; i++ )
             {
-                String data = split[i];
+                String data = captions[i];
                 // RtfTableCellStyle properties defines type of borders and text formating for each cell. 
                 tableData[i, 0].Definition.Style = new RtfTableCellStyle(RtfBorderSetting.AllBordersSingle, parFormat10Centered, RtfTableCellVerticalAlign.Middle);
                 // writing data into individual table cells. 
