@@ -26,7 +26,7 @@ namespace WizardFramework
         }
 
         /// <summary>
-        /// Moves a file aside by renaming it to name.ext.yyyyMMddHHmmss.obsolete in its folder, so a new
+        /// Moves a file aside by renaming it to name.ext.yyyyMMddHHmmssfff.obsolete in its folder, so a new
         /// revision can take its name. Returns the new path.
         /// </summary>
         public static string SetFileName2Obsolete(string pathFile)

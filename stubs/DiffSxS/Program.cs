@@ -30,23 +30,23 @@ static class Program
     {
         string arg = string.Join(" ", args);
         File.AppendAllText(Environment.GetEnvironmentVariable("STANDIN_LOG") ?? "/tmp/docanalyzer-standins.log", "DiffSxS.exe " + arg + "\n");
-        string[] a = arg.Split('|');
-        if (a.Length < 5)
+        string[] parts = arg.Split('|');
+        if (parts.Length < 5)
         {
             Console.WriteLine(File.ReadAllText(Path.Combine(arg, "DiffResults.xml")));
             return;
         }
-        Directory.CreateDirectory(a[0]);
-        SideBySideDiffModel model = new SideBySideDiffBuilder(new Differ()).BuildDiffModel(File.ReadAllText(a[1]), File.ReadAllText(a[2]));
+        Directory.CreateDirectory(parts[0]);
+        SideBySideDiffModel model = new SideBySideDiffBuilder(new Differ()).BuildDiffModel(File.ReadAllText(parts[1]), File.ReadAllText(parts[2]));
         var rows = model.OldText.Lines.Zip(model.NewText.Lines, (o, n) => new { o, n }).ToList();
         Func<DiffPiece, string> cell = p => "<td class=\"" + p.Type + "\">" + WebUtility.HtmlEncode(p.Text ?? string.Empty) + "</td>";
-        File.WriteAllText(Path.Combine(a[0], "DiffReport.html"),
+        File.WriteAllText(Path.Combine(parts[0], "DiffReport.html"),
             "<!DOCTYPE html><html><head><meta charset=\"utf-8\"><title>Diff Report</title><style>td{font-family:monospace;vertical-align:top}" +
             ".Deleted{background:#fcc}.Inserted{background:#cfc}.Modified{background:#ffc}.Imaginary{background:#eee}</style></head><body>" +
-            "<table><tr><th>" + WebUtility.HtmlEncode(a[3]) + "</th><th>" + WebUtility.HtmlEncode(a[4]) + "</th></tr>" +
+            "<table><tr><th>" + WebUtility.HtmlEncode(parts[3]) + "</th><th>" + WebUtility.HtmlEncode(parts[4]) + "</th></tr>" +
             string.Concat(rows.Select(r => "<tr>" + cell(r.o) + cell(r.n) + "</tr>")) + "</table></body></html>");
-        new XElement("DiffResults", new XAttribute("File1", a[3]), new XAttribute("File2", a[4]),
+        new XElement("DiffResults", new XAttribute("File1", parts[3]), new XAttribute("File2", parts[4]),
             rows.Select(r => new XElement("Line", new XAttribute("Left", r.o.Type), new XAttribute("Right", r.n.Type),
-                new XElement("Old", r.o.Text), new XElement("New", r.n.Text)))).Save(Path.Combine(a[0], "DiffResults.xml"));
+                new XElement("Old", r.o.Text), new XElement("New", r.n.Text)))).Save(Path.Combine(parts[0], "DiffResults.xml"));
     }
 }

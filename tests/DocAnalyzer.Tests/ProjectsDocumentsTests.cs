@@ -49,14 +49,14 @@ public class ProjectsDocumentsTests
     {
         string home = TestHome.NewHome();
         AppFolders.ProjectName = "Bid";
-        RFPManager rfp = Import("rfp", MakeFile(home, source, "Scope of work"), out string tempFile);
+        RFPManager rfp = Import("rfp", MakeFile(home, source, "Scope of work"), out _);
 
         Assert.True(rfp.AddNewDocument(), rfp.ErrorMessage);
         Assert.Equal(AppFolders.Project + "\\Bid\\rfp\\" + imported, rfp.CurrentPathFile);
         Assert.Contains("Scope of work", File.ReadAllText(rfp.CurrentPathFile));
 
         // A file picked from the project's temp folder is imported as it is.
-        rfp = Import("again", MakeFile(AppFolders.ProjectCurrentTemp, source, "Scope of work"), out tempFile);
+        rfp = Import("again", MakeFile(AppFolders.ProjectCurrentTemp, source, "Scope of work"), out _);
         Assert.True(rfp.AddNewDocument(), rfp.ErrorMessage);
         Assert.Contains("Scope of work", File.ReadAllText(rfp.CurrentPathFile));
     }
@@ -94,7 +94,7 @@ public class ProjectsDocumentsTests
         }
 
         // An unsupported type after a good pick imports nothing.
-        RFPManager reused = Import("old", MakeFile(home, "rfp.txt", "Scope"), out tempFile);
+        RFPManager reused = Import("old", MakeFile(home, "rfp.txt", "Scope"), out _);
         Assert.Equal(string.Empty, reused.SelectNewDocumentFile(MakeFile(home, "rfp.odt", "Scope")));
         Assert.StartsWith("The Document Analyzer does not support the odt", reused.ErrorMessage);
         Assert.False(reused.AddNewDocument());
